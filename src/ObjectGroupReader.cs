@@ -1,0 +1,7 @@
+namespace BIMReview
+{
+    public class ObjectGroupReader
+    {
+        
+    }
+}
