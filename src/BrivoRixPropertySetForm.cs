@@ -152,8 +152,13 @@ namespace BIMReview
             foreach (TreeNode rootNode in tree.Nodes)
             {
                 // Unchecking a root clears its children through TreeView_AfterCheck. The action is
-                // not from the user there, so nothing is written back.
+                // not from the user there, so nothing is written back. A runtime that raises no
+                // AfterCheck for an unchanged root leaves the children, so they are cleared too.
                 rootNode.Checked = false;
+                foreach (TreeNode node in rootNode.Nodes)
+                {
+                    node.Checked = false;
+                }
             }
 
             foreach (Tuple<string, List<string>> nodeProperties in checkedProperties)
@@ -442,7 +447,7 @@ namespace BIMReview
             treeNode5.Text = "On Hold";
             treeNode6.Name = "SM_DATE_RELEASED";
             treeNode6.Text = "Date Released";
-            treeNode7.Name = "SM_DATE_FABRICATED]";
+            treeNode7.Name = "SM_DATE_FABRICATED";
             treeNode7.Text = "Date Fabricated";
             treeNode8.Name = "SM_DATE_PAINTED";
             treeNode8.Text = "Date Painted";

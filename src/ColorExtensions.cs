@@ -6,8 +6,9 @@ namespace BIMReview
     {
         public static int GetTeklaColourInteger(this System.Drawing.Color colour)
         {
-            // Little-endian bytes: Red gives 100 + 255 = 355, and Lime gives 100 + 65280 = 65380.
-            return 100 + BitConverter.ToUInt16(new byte[] {colour.R, colour.G, colour.B, 0}, 0);
+            // Little-endian bytes: Red gives 100 + 255 = 355, Lime 100 + 65280 = 65380, and Blue
+            // 100 + 16711680 = 16711780.
+            return 100 + BitConverter.ToInt32(new byte[] {colour.R, colour.G, colour.B, 0}, 0);
         }
     }
 }
