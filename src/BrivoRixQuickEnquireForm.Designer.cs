@@ -83,17 +83,17 @@ namespace BIMReview
             // mObjectColumn
             // 
             this.mObjectColumn.Text = "Object";
-            this.mObjectColumn.Width = 220;
+            this.mObjectColumn.Width = 240;
             // 
             // mAttributeColumn
             // 
             this.mAttributeColumn.Text = "Attribute";
-            this.mAttributeColumn.Width = 150;
+            this.mAttributeColumn.Width = 140;
             // 
             // mValueColumn
             // 
             this.mValueColumn.Text = "Value";
-            this.mValueColumn.Width = 110;
+            this.mValueColumn.Width = 100;
             // 
             // mRefreshButton
             // 

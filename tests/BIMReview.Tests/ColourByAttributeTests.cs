@@ -36,11 +36,6 @@ namespace BIMReview.Tests
             return output.ToString();
         }
 
-        private static string[] Lines(string path)
-        {
-            return File.ReadAllLines(path);
-        }
-
         [Fact]
         public void PickingADateWritesAGroupAValueAndARepresentationAndShowsTheLegend()
         {
@@ -53,9 +48,9 @@ namespace BIMReview.Tests
                 Assert.Equal(new[] {new DateTime(2026, 1, 1).ToString("d"), new DateTime(2026, 1, 8).ToString("d")}, Legend(form));
                 Assert.Equal(
                     new[] {"co_assembly ", "SM_DATE_FABRICATED", "Date\u0002Fabricated", "== ", "albl_Equals ", "\"1767225600\""},
-                    Lines(Path.Combine(attributes, "1767225600-SM_DATE_FABRICATED.PObjGrp")).Skip(8).Take(6));
+                    File.ReadAllLines(Path.Combine(attributes, "1767225600-SM_DATE_FABRICATED.PObjGrp")).Skip(8).Take(6));
                 Assert.True(File.Exists(Path.Combine(attributes, "1767830400-SM_DATE_FABRICATED.PObjGrp")));
-                string[] representation = Lines(Path.Combine(attributes, "Date Fabricated.rep"));
+                string[] representation = File.ReadAllLines(Path.Combine(attributes, "Date Fabricated.rep"));
                 Assert.Contains("1767225600-SM_DATE_FABRICATED", representation);
                 Assert.Contains("1767830400-SM_DATE_FABRICATED", representation);
                 Assert.Equal("SetRepresentation: Date Fabricated", output.Trim());
@@ -74,7 +69,7 @@ namespace BIMReview.Tests
                 Output(() => TestModel.Find<ComboBox>(form, "mAttributeComboBox").SelectedItem = item);
 
                 Assert.Equal(legend.Split('|'), Legend(form));
-                Assert.Equal(condition, Lines(Path.Combine(attributes, group))[8]);
+                Assert.Equal(condition, File.ReadAllLines(Path.Combine(attributes, group))[8]);
                 Assert.True(File.Exists(Path.Combine(attributes, item + ".rep")));
             }
         }
@@ -122,7 +117,7 @@ namespace BIMReview.Tests
             List<Color> palette = new List<Color> {Color.Red, Color.Lime, Color.Blue};
             string representationPath = Path.Combine(folder, "test.rep");
             RepresentationWriter.WriteRepresentation(representationPath, new List<string> {"a b", "c", "d", "e"}, palette);
-            string[] representation = Lines(representationPath);
+            string[] representation = File.ReadAllLines(representationPath);
 
             Assert.Equal("Count= 5", representation[3]);
             List<string> rows = representation.Select((line, index) => index).Where(index => representation[index] == "SECTION_OBJECT_REP")
@@ -133,7 +128,7 @@ namespace BIMReview.Tests
 
             string groupPath = Path.Combine(folder, "test.PObjGrp");
             ObjectGroupWriter.WriteStringObjectGroup(groupPath, false, "MY KEY", "My Name", "a value");
-            Assert.Equal(new[] {"co_part ", "MY\u0002KEY", "My\u0002Name", "== ", "albl_Equals ", "\"a\u0002value\""}, Lines(groupPath).Skip(8).Take(6));
+            Assert.Equal(new[] {"co_part ", "MY\u0002KEY", "My\u0002Name", "== ", "albl_Equals ", "\"a\u0002value\""}, File.ReadAllLines(groupPath).Skip(8).Take(6));
         }
     }
 }
