@@ -29,7 +29,7 @@ namespace BIMReview
 
         /// <summary>
         /// Lists the sets as BrivoRixPropertySetForm lists them, keeping the picked one while it
-        /// still exists.
+        /// still exists: picking it reads the rows again, and with none picked the rows are cleared.
         /// </summary>
         private void PopulatePropertySetCombo()
         {
@@ -40,7 +40,10 @@ namespace BIMReview
                 mPropertySetCombo.Items.Add(Path.GetFileNameWithoutExtension(file));
             }
             mPropertySetCombo.SelectedItem = selectedSet;
-            ReadSelectedObjects();
+            if (mPropertySetCombo.SelectedItem == null)
+            {
+                ReadSelectedObjects();
+            }
         }
 
         /// <summary>
