@@ -206,6 +206,8 @@ namespace BIMReview
 
         private void CreateValueColourLabels(List<string> values, List<Color> colours)
         {
+            // Clear does not dispose the labels it removes, nor their swatches.
+            foreach (Control control in mColourValueFlowPanel.Controls.Cast<Control>().ToList()) control.Dispose();
             mColourValueFlowPanel.Controls.Clear();
             for (int ox = 0; ox < values.Count; ox++)
             {
@@ -233,9 +235,11 @@ namespace BIMReview
             // the given width.
             Bitmap image = new Bitmap(16, 16);
             using (Graphics g = Graphics.FromImage(image))
+            using (SolidBrush brush = new SolidBrush(colour))
+            using (Pen pen = new Pen(Color.Black))
             {
-                g.FillRectangle(new SolidBrush(colour), 0, 0, 16, 16);
-                g.DrawRectangle(new Pen(Color.Black), 0, 0, 15, 15);
+                g.FillRectangle(brush, 0, 0, 16, 16);
+                g.DrawRectangle(pen, 0, 0, 15, 15);
             }
             return image;
         }
@@ -254,12 +258,19 @@ namespace BIMReview
                 Text = "Please wait..."
             };
             // Update and Refresh paint the placeholder before the model scan blocks the UI thread.
+            foreach (Control control in mColourValueFlowPanel.Controls.Cast<Control>().ToList()) control.Dispose();
             mColourValueFlowPanel.Controls.Clear();
             mColourValueFlowPanel.Controls.Add(loadingLabel);
             mColourValueFlowPanel.Update();
             mColourValueFlowPanel.Refresh();
             
             Model teklaModel = TeklaModel;
+            // TeklaModel has shown why the model could not be reached; the placeholder goes.
+            if (teklaModel == null)
+            {
+                loadingLabel.Dispose();
+                return;
+            }
             string attributesFolder = Path.Combine(teklaModel.GetInfo().ModelPath, "attributes");
 
             string attributeKey = mTextKeyMap[mAttributeComboBox.SelectedItem.ToString()];
@@ -312,6 +323,8 @@ namespace BIMReview
 
         private void RefreshButton_Click(object sender, EventArgs e)
         {
+            // TeklaModel shows why a model that cannot be reached gives null; nothing is refreshed.
+            if (TeklaModel == null) return;
             Tekla.Structures.Model.UI.ModelObjectSelector selector = new Tekla.Structures.Model.UI.ModelObjectSelector();
             // Selecting an empty list clears the current model selection before the data is
             // refreshed.

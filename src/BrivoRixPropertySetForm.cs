@@ -66,6 +66,13 @@ namespace BIMReview
             base.OnLoad(e);
 
             Model model = TeklaModel;
+            // TeklaModel has shown why the model could not be reached; with no attributes folder
+            // nothing here can work, so the form closes.
+            if (model == null)
+            {
+                Close();
+                return;
+            }
             mModelAttributesFolder = Path.Combine(model.GetInfo().ModelPath, "attributes");
             PopulatePropertySetCombo();
 
@@ -207,10 +214,10 @@ namespace BIMReview
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     AddPropertySet(dialog.PropertySetName);
+                    // Setting SelectedItem fires SelectedIndexChanged, which loads the set and
+                    // enables the trees. A cancelled dialog leaves the picked set as it is.
+                    mTemplateCombo.SelectedItem = dialog.PropertySetName;
                 }
-                // Setting SelectedItem fires SelectedIndexChanged, which loads the set and enables
-                // the trees.
-                mTemplateCombo.SelectedItem = dialog.PropertySetName;
             }
         }
 

@@ -23,7 +23,18 @@ namespace BIMReview
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            mModelAttributesFolder = Path.Combine(new Model().GetInfo().ModelPath, "attributes");
+            try
+            {
+                mModelAttributesFolder = Path.Combine(new Model().GetInfo().ModelPath, "attributes");
+            }
+            catch (Exception exception)
+            {
+                // As in BrivoRixPropertySetForm: the reason is shown and, with no model, the form
+                // closes.
+                MessageBox.Show(exception.Message);
+                Close();
+                return;
+            }
             PopulatePropertySetCombo();
         }
 

@@ -23,6 +23,11 @@ namespace BIMReview
             {
                 components.Dispose();
             }
+            // Each label is given its own swatch, which goes with it.
+            if (disposing && mImageBox.Image != null)
+            {
+                mImageBox.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 

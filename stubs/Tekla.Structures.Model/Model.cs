@@ -27,6 +27,14 @@ namespace Tekla.Structures.Model
 {
     public class Model
     {
+        /// <summary>
+        /// Connects to the open model: a model.xml that cannot be read throws here.
+        /// </summary>
+        public Model()
+        {
+            _ = ModelData.Current;
+        }
+
         public bool GetConnectionStatus()
         {
             return Directory.Exists(ModelData.Current.Folder);

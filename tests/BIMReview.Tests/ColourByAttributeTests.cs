@@ -99,6 +99,25 @@ namespace BIMReview.Tests
         }
 
         [Fact]
+        public void AModelThatCannotBeReadIsReportedWhenPickingAndRefreshing()
+        {
+            File.WriteAllText(Path.Combine(TestModel.Open(), "model.xml"), "");
+            using (BrivoRixColourByAttributeForm form = TestModel.Show<BrivoRixColourByAttributeForm>())
+            {
+                int reports = 0;
+                Action check = TestModel.WhenShown<Form>(box => reports++);
+                TestModel.Find<ComboBox>(form, "mAttributeComboBox").SelectedItem = "Date Fabricated";
+                check();
+                Assert.Empty(Legend(form));
+
+                check = TestModel.WhenShown<Form>(box => reports++);
+                TestModel.Find<Button>(form, "mRefreshButton").PerformClick();
+                check();
+                Assert.Equal(2, reports);
+            }
+        }
+
+        [Fact]
         public void ResetAppliesTheStandardRepresentation()
         {
             TestModel.Open();

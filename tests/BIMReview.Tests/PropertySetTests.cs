@@ -68,6 +68,23 @@ namespace BIMReview.Tests
         }
 
         [Fact]
+        public void AModelThatCannotBeReadIsReportedAndTheFormsClose()
+        {
+            File.WriteAllText(Path.Combine(TestModel.Open(), "model.xml"), "");
+            foreach (Func<Form> show in new Func<Form>[] {TestModel.Show<BrivoRixQuickEnquireForm>, TestModel.Show<BrivoRixPropertySetForm>})
+            {
+                bool reported = false;
+                Action check = TestModel.WhenShown<Form>(box => reported = true);
+                using (Form form = show())
+                {
+                    check();
+                    Assert.True(reported);
+                    Assert.False(form.Visible);
+                }
+            }
+        }
+
+        [Fact]
         public void EnquireShowsTheSetsAttributesOfTheSelectedObjects()
         {
             string attributes = Path.Combine(TestModel.Open(), "attributes");

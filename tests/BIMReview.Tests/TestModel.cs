@@ -53,7 +53,8 @@ namespace BIMReview.Tests
         }
 
         /// <summary>
-        /// Runs the action inside the modal loop of the next shown form of type T, then closes it.
+        /// Runs the action inside the modal loop of the next dialog of type T (a message box is a
+        /// Form), then closes it.
         /// Call the returned check once the dialog has closed: it throws what the action threw.
         /// </summary>
         internal static Action WhenShown<T>(Action<T> action) where T : Form
@@ -62,7 +63,7 @@ namespace BIMReview.Tests
             Timer timer = new Timer {Interval = 50};
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (form == null) return;
                 timer.Stop();
                 try
