@@ -171,9 +171,9 @@ namespace BIMReview
                     {
                         if (UserAttributeLogic.DateUserAttributeKeys.Contains(key))
                         {
-                            // Dates are stored as seconds after UnixEpochTIme and shown in the
+                            // Dates are stored as seconds after UnixEpochTime and shown in the
                             // current culture's short date format.
-                            uniqueValues.Add(userProperties[key], UserAttributeLogic.UnixEpochTIme.AddSeconds((double) userProperties[key]).ToString("d"));
+                            uniqueValues.Add(userProperties[key], UserAttributeLogic.UnixEpochTime.AddSeconds((double) userProperties[key]).ToString("d"));
                         }
                         else
                         {
@@ -192,7 +192,7 @@ namespace BIMReview
                         }
                         else if (UserAttributeLogic.DateUserAttributeKeys.Contains(key))
                         {
-                            uniqueValues.Add(userProperties[key], UserAttributeLogic.UnixEpochTIme.AddSeconds((int) userProperties[key]).ToString("d"));
+                            uniqueValues.Add(userProperties[key], UserAttributeLogic.UnixEpochTime.AddSeconds((int) userProperties[key]).ToString("d"));
                         }
                         else
                         {

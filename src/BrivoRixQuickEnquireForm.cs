@@ -105,7 +105,7 @@ namespace BIMReview
             if (value is double doubleValue)
             {
                 return UserAttributeLogic.DateUserAttributeKeys.Contains(key)
-                    ? UserAttributeLogic.UnixEpochTIme.AddSeconds(doubleValue).ToString("d")
+                    ? UserAttributeLogic.UnixEpochTime.AddSeconds(doubleValue).ToString("d")
                     : doubleValue.ToString("#0.000");
             }
             if (value is int intValue)
@@ -115,7 +115,7 @@ namespace BIMReview
                     return intValue == 0 ? "Yes" : "No";
                 }
                 return UserAttributeLogic.DateUserAttributeKeys.Contains(key)
-                    ? UserAttributeLogic.UnixEpochTIme.AddSeconds(intValue).ToString("d")
+                    ? UserAttributeLogic.UnixEpochTime.AddSeconds(intValue).ToString("d")
                     : intValue.ToString();
             }
             return value == null ? string.Empty : value.ToString();

@@ -72,14 +72,14 @@ namespace BIMReviewExport
 
         /// <summary>
         /// Writes the value in the type that the colour form reads: dates as whole seconds after
-        /// UnixEpochTIme, yes/no as 0 for Yes and 1 for No, the rest as strings.
+        /// UnixEpochTime, yes/no as 0 for Yes and 1 for No, the rest as strings.
         /// </summary>
         private static void SetStatus(ModelObject modelObject, string key, string value)
         {
             if (UserAttributeLogic.DateUserAttributeKeys.Contains(key))
             {
                 DateTime date = DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal);
-                modelObject.SetUserProperty(key, (int) (date - UserAttributeLogic.UnixEpochTIme).TotalSeconds);
+                modelObject.SetUserProperty(key, (int) (date - UserAttributeLogic.UnixEpochTime).TotalSeconds);
             }
             else if (UserAttributeLogic.BooleanUserAttributeKeys.Contains(key))
             {

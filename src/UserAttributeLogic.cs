@@ -69,7 +69,7 @@ namespace BIMReviewExport
         public static readonly Dictionary<string, string> AssemblyAttributeKeys = KeyNames(a => a.Item4);
 
         /// <summary>
-        /// Dates are stored as seconds after UnixEpochTIme.
+        /// Dates are stored as seconds after UnixEpochTime.
         /// </summary>
         public static readonly List<string> DateUserAttributeKeys = AllAttributes
             .Select(a => a.Item1)
@@ -91,7 +91,7 @@ namespace BIMReviewExport
             "SM_RECEIVED_INV"
         };
 
-        public static readonly DateTime UnixEpochTIme = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        public static readonly DateTime UnixEpochTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
         /// Every key, to its display name.
