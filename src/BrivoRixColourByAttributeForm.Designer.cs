@@ -35,7 +35,7 @@ namespace BIMReview
             this.mAttributeComboBox = new System.Windows.Forms.ComboBox();
             this.mColourValueFlowPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.mResetButton = new System.Windows.Forms.Button();
-            this.mInstructionabel = new System.Windows.Forms.Label();
+            this.mInstructionLabel = new System.Windows.Forms.Label();
             this.mRefreshButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -72,15 +72,15 @@ namespace BIMReview
             this.mResetButton.UseVisualStyleBackColor = true;
             this.mResetButton.Click += new System.EventHandler(this.ResetButton_Click);
             // 
-            // mInstructionabel
+            // mInstructionLabel
             // 
-            this.mInstructionabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.mInstructionLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.mInstructionabel.Location = new System.Drawing.Point(12, 9);
-            this.mInstructionabel.Name = "mInstructionabel";
-            this.mInstructionabel.Size = new System.Drawing.Size(320, 20);
-            this.mInstructionabel.TabIndex = 4;
-            this.mInstructionabel.Text = "Please choose the attribute you wish to colour the model by";
+            this.mInstructionLabel.Location = new System.Drawing.Point(12, 9);
+            this.mInstructionLabel.Name = "mInstructionLabel";
+            this.mInstructionLabel.Size = new System.Drawing.Size(320, 20);
+            this.mInstructionLabel.TabIndex = 4;
+            this.mInstructionLabel.Text = "Please choose the attribute you wish to colour the model by";
             // 
             // mRefreshButton
             // 
@@ -99,7 +99,7 @@ namespace BIMReview
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(344, 302);
             this.Controls.Add(this.mRefreshButton);
-            this.Controls.Add(this.mInstructionabel);
+            this.Controls.Add(this.mInstructionLabel);
             this.Controls.Add(this.mResetButton);
             this.Controls.Add(this.mColourValueFlowPanel);
             this.Controls.Add(this.mAttributeComboBox);
@@ -118,7 +118,7 @@ namespace BIMReview
         private System.Windows.Forms.ComboBox mAttributeComboBox;
         private System.Windows.Forms.FlowLayoutPanel mColourValueFlowPanel;
         private System.Windows.Forms.Button mResetButton;
-        private System.Windows.Forms.Label mInstructionabel;
+        private System.Windows.Forms.Label mInstructionLabel;
         private System.Windows.Forms.Button mRefreshButton;
     }
 }
