@@ -209,22 +209,22 @@ namespace BIMReview
             // Clear does not dispose the labels it removes, nor their swatches.
             foreach (Control control in mColourValueFlowPanel.Controls.Cast<Control>().ToList()) control.Dispose();
             mColourValueFlowPanel.Controls.Clear();
-            for (int ox = 0; ox < values.Count; ox++)
+            for (int index = 0; index < values.Count; index++)
             {
-                int colOx;
+                int colourIndex;
                 // Same cyclic index as RepresentationWriter, so legend entry i shows the colour of
                 // group i. Index 15 wraps to Red.
-                if (ox < colours.Count)
+                if (index < colours.Count)
                 {
-                    colOx = ox;
+                    colourIndex = index;
                 }
                 else
                 {
-                    colOx = ox % colours.Count;
+                    colourIndex = index % colours.Count;
                 }
                 ImageLabel label = new ImageLabel(
-                    values.ElementAt(ox).ToString(),
-                    this.CreateLabelColourImage(colours[colOx]));
+                    values.ElementAt(index).ToString(),
+                    this.CreateLabelColourImage(colours[colourIndex]));
                 mColourValueFlowPanel.Controls.Add(label);
             }
         }

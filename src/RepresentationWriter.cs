@@ -26,22 +26,22 @@ namespace BIMReview
                 // Colours cycle when there are more groups than colours. With 15 colours, group
                 // index 16 uses colour 16 % 15 = 1. colours must be non-empty whenever
                 // objectGroups is not.
-                for (int objOx = 0; objOx < objectGroups.Count; objOx++)
+                for (int groupIndex = 0; groupIndex < objectGroups.Count; groupIndex++)
                 {
-                    int colOx;
-                    if (objOx < colours.Count)
+                    int colourIndex;
+                    if (groupIndex < colours.Count)
                     {
-                        colOx = objOx;
+                        colourIndex = groupIndex;
                     }
                     else
                     {
-                        colOx = objOx % colours.Count;
+                        colourIndex = groupIndex % colours.Count;
                     }
                     WriteRepresentationRow(
                         writer,
-                        objectGroups[objOx],
+                        objectGroups[groupIndex],
                         null,
-                        colours[colOx]);
+                        colours[colourIndex]);
                 }
                 // Written after the value groups as a dark grey catch-all row, with transparency 5
                 // instead of the default 10.

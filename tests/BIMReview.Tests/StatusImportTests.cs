@@ -25,12 +25,12 @@ namespace BIMReview.Tests
             {
                 connection.Open();
                 new NpgsqlCommand("DELETE FROM object_status", connection).ExecuteNonQuery();
-                for (int ox = 0; ox < rows.Length; ox += 3)
+                for (int index = 0; index < rows.Length; index += 3)
                 {
                     NpgsqlCommand insert = new NpgsqlCommand("INSERT INTO object_status VALUES (@guid, @key, @value)", connection);
-                    insert.Parameters.AddWithValue("guid", Guid.Parse(rows[ox]));
-                    insert.Parameters.AddWithValue("key", rows[ox + 1]);
-                    insert.Parameters.AddWithValue("value", rows[ox + 2]);
+                    insert.Parameters.AddWithValue("guid", Guid.Parse(rows[index]));
+                    insert.Parameters.AddWithValue("key", rows[index + 1]);
+                    insert.Parameters.AddWithValue("value", rows[index + 2]);
                     insert.ExecuteNonQuery();
                 }
             }
