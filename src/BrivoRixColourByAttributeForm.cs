@@ -6,10 +6,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BIMReview;
 using BIMReviewExport;
 using Tekla.Structures.Model;
-using Tekla.Structures.Model.Operations;
 using Tekla.Structures.Model.UI;
 using Assembly = Tekla.Structures.Model.Assembly;
 using Color = System.Drawing.Color;
@@ -223,7 +221,7 @@ namespace BIMReview
                     colourIndex = index % colours.Count;
                 }
                 ImageLabel label = new ImageLabel(
-                    values.ElementAt(index).ToString(),
+                    values[index],
                     this.CreateLabelColourImage(colours[colourIndex]));
                 mColourValueFlowPanel.Controls.Add(label);
             }

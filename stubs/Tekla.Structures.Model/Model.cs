@@ -232,13 +232,3 @@ namespace Tekla.Structures.Model.UI
         }
     }
 }
-
-namespace Tekla.Structures.Model.Operations
-{
-    /// <summary>
-    /// Holds nothing: BIMReview only imports this namespace.
-    /// </summary>
-    public static class Operation
-    {
-    }
-}
